@@ -678,7 +678,7 @@ namespace DorteDex
             this.lblState.ForegroundBrush = null;
             this.lblState.Location = new System.Drawing.Point(72, 230);
             this.lblState.Name = "lblState";
-            this.lblState.ScrollDirection = PlayerButton.ScrollDirection.Center;
+            this.lblState.ScrollDirection = PlayerButton.ScrollDirection.Bouncing;
             this.lblState.ScrollText = "正在读取节目...";
             this.lblState.ShowBorder = true;
             this.lblState.Size = new System.Drawing.Size(131, 21);
@@ -686,7 +686,7 @@ namespace DorteDex
             this.lblState.TabIndex = 24;
             this.lblState.TextScrollDistance = 1;
             this.lblState.TextScrollSpeed = 30;
-            this.lblState.VerticleTextPosition = PlayerButton.VerticleTextPosition.Middle;
+            this.lblState.VerticleTextPosition = PlayerButton.VerticleTextPosition.Center;
             // 
             // btnRadio
             // 
@@ -711,7 +711,7 @@ namespace DorteDex
             this.lblSong.ForegroundBrush = null;
             this.lblSong.Location = new System.Drawing.Point(67, 31);
             this.lblSong.Name = "lblSong";
-            this.lblSong.ScrollDirection = PlayerButton.ScrollDirection.Left;
+            this.lblSong.ScrollDirection = PlayerButton.ScrollDirection.RightToLeft;
             this.lblSong.ScrollText = "galnotor";
             this.lblSong.ShowBorder = true;
             this.lblSong.Size = new System.Drawing.Size(152, 21);
@@ -719,7 +719,7 @@ namespace DorteDex
             this.lblSong.TabIndex = 23;
             this.lblSong.TextScrollDistance = 1;
             this.lblSong.TextScrollSpeed = 30;
-            this.lblSong.VerticleTextPosition = PlayerButton.VerticleTextPosition.Middle;
+            this.lblSong.VerticleTextPosition = PlayerButton.VerticleTextPosition.Center;
             this.lblSong.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormPlayer_MouseMove);
             this.lblSong.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormPlayer_MouseDown);
             // 

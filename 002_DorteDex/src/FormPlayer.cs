@@ -210,9 +210,8 @@ namespace DorteDex
                     if (drPlay != null)
                     {
                         mediaPlayer.URL = DorteDex.Properties.Settings.Default.website + drPlay["path"].ToString();
-                        // Seconds into the programme, taken from the Minutes and Seconds parts of
-                        // the elapsed span. For example, 12 min 30 s gives 750.
-                        mediaPlayer.CurrentPosition = ts_current.Minutes * 60 + ts_current.Seconds;
+                        // Whole seconds into the programme. For example, 1 h 12 min 30 s gives 4350.
+                        mediaPlayer.CurrentPosition = (int)ts_current.TotalSeconds;
                         mediaPlayer.Play();
                         playFlags = PlayFlags.Radio;
                         timerProBar.Start();
@@ -992,7 +991,7 @@ namespace DorteDex
         private void mediaSlider_progressBar_ScrolledToPosition(object sender, EventArgs e)
         {
             mediaPlayer.Pause();
-            mediaPlayer.Position = mediaSlider_progressBar.Value;
+            mediaPlayer.CurrentPosition = mediaSlider_progressBar.Value;
             mediaPlayer.Play();
         }
 

@@ -1,0 +1,11 @@
+namespace DorteDex
+{
+    /// <summary>
+    /// Which tab started the playing media.
+    /// </summary>
+    public enum PlayFlags
+    {
+        Radio,
+        Album
+    }
+}

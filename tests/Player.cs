@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Reaches into the player's window as a user would see it, and waits for its message loop.
+    /// </summary>
+    public static class Player
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Pumps the message loop until condition holds or the time runs out.
+        /// </summary>
+        public static bool Wait(Func<bool> condition, double seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Closes the window once its version check is over, since that check reports to it.
+        /// </summary>
+        public static void Close(Form form)
+        {
+            Thread check = Field<Thread>(form, "updateThread");
+            Wait(() => check == null || !check.IsAlive);
+            form.Close();
+        }
+
+        /// <summary>
+        /// Puts the data files that the player ships beside it again.
+        /// </summary>
+        public static void RestoreData()
+        {
+            foreach (string name in new[] { "last.xml", "serialize.xml", "UpdateList.xml" })
+                File.Copy(Path.Combine(Application.StartupPath, "../../../002_DorteDex/src", name), Path.Combine(Application.StartupPath, name), true);
+        }
+    }
+}
