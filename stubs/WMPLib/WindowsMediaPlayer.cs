@@ -192,7 +192,7 @@ namespace WMPLib
         /// <summary>
         /// The length in seconds of the MPEG audio layer III frames in data, -1 when it holds none.
         /// </summary>
-        private static double MpegDuration(byte[] data)
+        internal static double MpegDuration(byte[] data)
         {
             int i = 0;
             if (data.Length > 10 && data[0] == 'I' && data[1] == 'D' && data[2] == '3')
