@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 using PlayerButton;
@@ -10,15 +9,6 @@ namespace Tests
     [TestFixture]
     public class ControlTests
     {
-        /// <summary>
-        /// Calls a control's own non-public method, as the message loop would.
-        /// </summary>
-        public static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
-                null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(target, args);
-        }
-
         private static Bitmap Blank(Color color)
         {
             Bitmap b = new Bitmap(4, 4);
@@ -34,13 +24,13 @@ namespace Tests
             ButtonEx button = new ButtonEx { NormalImage = normal, HoverImage = hover, PressedImage = pressed };
             MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
             Assert.AreSame(normal, button.Image);
-            Call(button, "OnMouseEnter", EventArgs.Empty);
+            Player.Call(button, "OnMouseEnter", EventArgs.Empty);
             Assert.AreSame(hover, button.Image);
-            Call(button, "OnMouseDown", press);
+            Player.Call(button, "OnMouseDown", press);
             Assert.AreSame(pressed, button.Image);
-            Call(button, "OnMouseUp", press);
+            Player.Call(button, "OnMouseUp", press);
             Assert.AreSame(hover, button.Image);
-            Call(button, "OnMouseLeave", EventArgs.Empty);
+            Player.Call(button, "OnMouseLeave", EventArgs.Empty);
             Assert.AreSame(normal, button.Image);
         }
 
@@ -49,7 +39,7 @@ namespace Tests
         {
             Image normal = Blank(Color.Red), pressed = Blank(Color.Blue);
             TabButtonEx tab = new TabButtonEx { NormalImage = normal, PressedImage = pressed };
-            Call(tab, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Player.Call(tab, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             Assert.IsTrue(tab.IsChecked);
             Assert.AreSame(pressed, tab.Image);
             tab.IsChecked = false;
@@ -82,16 +72,16 @@ namespace Tests
             };
             int start = TextLeft(text);
             text.ScrollDirection = ScrollDirection.LeftToRight;
-            Call(text, "timer_Tick", text, EventArgs.Empty);
+            Player.Call(text, "timer_Tick", text, EventArgs.Empty);
             Assert.AreEqual(start + 3, TextLeft(text));
             text.ScrollDirection = ScrollDirection.RightToLeft;
-            Call(text, "timer_Tick", text, EventArgs.Empty);
+            Player.Call(text, "timer_Tick", text, EventArgs.Empty);
             Assert.AreEqual(start, TextLeft(text));
             text.ScrollDirection = ScrollDirection.Bouncing;
-            Call(text, "timer_Tick", text, EventArgs.Empty);
+            Player.Call(text, "timer_Tick", text, EventArgs.Empty);
             Assert.AreEqual(start + 3, TextLeft(text));
-            Call(text, "OnMouseEnter", EventArgs.Empty);
-            Call(text, "timer_Tick", text, EventArgs.Empty);
+            Player.Call(text, "OnMouseEnter", EventArgs.Empty);
+            Player.Call(text, "timer_Tick", text, EventArgs.Empty);
             Assert.AreEqual(start + 3, TextLeft(text));
         }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DorteDex;
 
 namespace Tests
 {
@@ -11,6 +12,33 @@ namespace Tests
     /// </summary>
     public static class Player
     {
+        /// <summary>
+        /// Calls an object's own method, public or not, as the message loop or a menu would.
+        /// </summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
+                null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// A click on a control, as the message loop raises it.
+        /// </summary>
+        public static void Click(object owner, string control)
+        {
+            Call(Field<Control>(owner, control), "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The player's window as Program opens it, with the shipped data files.
+        /// </summary>
+        public static FormPlayer Open(string arg = "")
+        {
+            FormPlayer form = new FormPlayer(arg);
+            form.Show();
+            return form;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

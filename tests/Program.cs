@@ -12,7 +12,7 @@ namespace Tests
         [STAThread]
         public static int Main(string[] args)
         {
-            int code = NUnit.ConsoleRunner.Runner.Main(new[] { typeof(Program).Assembly.Location, "-nologo", "-nothread" });
+            int code = NUnit.ConsoleRunner.Runner.Main(new[] { typeof(Program).Assembly.Location, "-nologo", "-nothread", "-domain=None" });
             XmlDocument doc = new XmlDocument();
             doc.Load("TestResult.xml");
             XmlElement result = doc.DocumentElement;
