@@ -69,12 +69,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// Puts the data files that the player ships beside it again.
+        /// Puts the data files that the player ships beside it again, and serves the same update list.
         /// </summary>
         public static void RestoreData()
         {
             foreach (string name in new[] { "last.xml", "serialize.xml", "UpdateList.xml" })
                 File.Copy(Path.Combine(Application.StartupPath, "../../../002_DorteDex/src", name), Path.Combine(Application.StartupPath, name), true);
+            File.Copy(Path.Combine(Application.StartupPath, "UpdateList.xml"), Path.Combine(global::Site.Site.Www, "AutoUpdate/UpdateList.xml"), true);
         }
     }
 }

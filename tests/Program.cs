@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml;
 
 namespace Tests
@@ -12,7 +13,8 @@ namespace Tests
         [STAThread]
         public static int Main(string[] args)
         {
-            int code = NUnit.ConsoleRunner.Runner.Main(new[] { typeof(Program).Assembly.Location, "-nologo", "-nothread", "-domain=None" });
+            string[] options = { typeof(Program).Assembly.Location, "-nologo", "-nothread", "-domain=None" };
+            int code = NUnit.ConsoleRunner.Runner.Main(options.Concat(args).ToArray());
             XmlDocument doc = new XmlDocument();
             doc.Load("TestResult.xml");
             XmlElement result = doc.DocumentElement;

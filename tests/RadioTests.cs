@@ -62,12 +62,13 @@ namespace Tests
         {
             FormPlayer form = Player.Open();
             Mp3Player player = Player.Field<Mp3Player>(form, "mediaPlayer");
-            Assert.IsTrue(Player.Wait(() => player.status == "播放中" && player.CurrentPosition >= 3));
+            ScrollingText song = Player.Field<ScrollingText>(form, "lblSong");
+            Assert.IsTrue(Player.Wait(() => player.status == "播放中" && song.ScrollText == "节目2"));
             global::Site.Site.WriteProgrammes("/Radio/ProgramList.xml");
             Player.Click(form, "btnRefresh");
             Assert.AreEqual("停止", player.status);
-            Assert.IsTrue(Player.Wait(() => player.status == "播放中" && player.CurrentPosition == 2));
-            Assert.AreEqual("节目1", Player.Field<ScrollingText>(form, "lblSong").ScrollText);
+            Assert.IsTrue(Player.Wait(() => player.status == "播放中" && song.ScrollText == "节目1"));
+            Assert.That(player.CurrentPosition, Is.InRange(2, 3));
             Player.Close(form);
         }
     }

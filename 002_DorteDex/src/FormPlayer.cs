@@ -383,7 +383,9 @@ namespace DorteDex
                 response.Close();
                 if (localStr != xmlStr)
                 {
-                    if (MessageBox.Show(this, "程序有更新,是否立即更新?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                    // The prompt is shown on the UI thread; under Mono a message box on updateThread
+                    // takes the window's X events and can hang it.
+                    if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, "程序有更新,是否立即更新?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information))) == DialogResult.Yes)
                     {
                         Process.Start("Update.exe");
                     }
@@ -968,7 +970,8 @@ namespace DorteDex
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (this.WindowState == FormWindowState.Normal)
+                // Mono reports a hidden window as Normal, so Visible tells whether it is shown.
+                if (this.Visible && this.WindowState == FormWindowState.Normal)
                 {
                     this.WindowState = FormWindowState.Minimized;
                     this.Hide();//隐藏窗体
