@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using DorteDex;
 using NUnit.Framework;

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Xml;
 
 namespace Tests
@@ -13,8 +12,7 @@ namespace Tests
         [STAThread]
         public static int Main(string[] args)
         {
-            string[] options = { typeof(Program).Assembly.Location, "-nologo", "-nothread", "-domain=None" };
-            int code = NUnit.ConsoleRunner.Runner.Main(options.Concat(args).ToArray());
+            int code = NUnit.ConsoleRunner.Runner.Main(new[] { typeof(Program).Assembly.Location, "-nologo", "-nothread", "-domain=None" });
             XmlDocument doc = new XmlDocument();
             doc.Load("TestResult.xml");
             XmlElement result = doc.DocumentElement;
