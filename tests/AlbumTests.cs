@@ -198,6 +198,11 @@ namespace Tests
             StringAssert.Contains("<<山海故事 第2集>>", prompt);
             Playing(form, "山海故事", "第2集");
             Assert.GreaterOrEqual(Player.Field<Mp3Player>(form, "mediaPlayer").CurrentPosition, position);
+            // A link opened later, from the radio tab, plays its own album from the start.
+            Player.Call(Player.Field<TabButtonEx>(form, "btnRadio"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Player.Click(form, "btnRadio");
+            SendLink(form, "galnotor://102/");
+            Playing(form, "夜航船", "第1集");
             Player.Close(form);
         }
 

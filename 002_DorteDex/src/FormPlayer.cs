@@ -267,8 +267,9 @@ namespace DorteDex
                     btnPlay.HoverImage = DorteDex.Properties.Resources.play_on_hover;
                     btnStop.NormalImage = DorteDex.Properties.Resources.stop_nor;
                     btnStop.HoverImage = DorteDex.Properties.Resources.stop_hover;
-                    // The saved position is used once, so later auto-plays start from the
-                    // beginning.
+                    // The saved episode and position are used once, so later auto-plays start
+                    // from the first episode's beginning.
+                    lastSet = 0;
                     lastPos = 0;
                 }
             }
@@ -825,8 +826,8 @@ namespace DorteDex
 
         /// <summary>
         /// Receives every GetAlbumAsync result, whether it came from the command line, WM_COPYDATA
-        /// or the resume prompt. An empty result is ignored. If the tree is empty, it switches to
-        /// the album tab and loads the classes synchronously so the album has a class node to go
+        /// or the resume prompt. An empty result is ignored. It switches to the album tab, and if
+        /// the tree is empty, loads the classes synchronously so the album has a class node to go
         /// under.
         /// </summary>
         void server_GetAlbumCompleted(object sender, GetAlbumCompletedEventArgs e)
@@ -834,13 +835,13 @@ namespace DorteDex
             DataSet ds = e.Result;
             if (ds.Tables[0].Rows.Count == 0)
                 return;
+            tvSer.Visible = true;
+            dgvList.Visible = false;
+            btnSer.IsChecked = true;
+            btnRadio.IsChecked = false;
+            btnCon.IsChecked = false;
             if (tvSer.Nodes.Count == 0)
             {
-                tvSer.Visible = true;
-                dgvList.Visible = false;
-                btnSer.IsChecked = true;
-                btnRadio.IsChecked = false;
-                btnCon.IsChecked = false;
                 if (tvSer.Nodes.Count > 0)
                     return;
                 lblState.Visible = true;
