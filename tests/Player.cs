@@ -74,7 +74,7 @@ namespace Tests
         public static void RestoreData()
         {
             foreach (string name in new[] { "last.xml", "serialize.xml", "UpdateList.xml" })
-                File.Copy(Path.Combine(Application.StartupPath, "../../../002_DorteDex/src", name), Path.Combine(Application.StartupPath, name), true);
+                File.Copy(Path.Combine(Application.StartupPath, "../../../DorteDex/src", name), Path.Combine(Application.StartupPath, name), true);
             File.Copy(Path.Combine(Application.StartupPath, "UpdateList.xml"), Path.Combine(global::Site.Site.Www, "AutoUpdate/UpdateList.xml"), true);
         }
     }
