@@ -597,11 +597,11 @@ namespace DorteDex
             this.tvSer.TabIndex = 29;
             this.tvSer.Visible = false;
             this.tvSer.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvSer_NodeMouseDoubleClick);
-            this.tvSer.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.m_Task_Tree_AfterCollapse);
+            this.tvSer.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.tvSer_AfterCollapse);
             this.tvSer.MouseClick += new System.Windows.Forms.MouseEventHandler(this.tvSer_MouseClick);
             this.tvSer.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.tvSer_BeforeExpand);
             this.tvSer.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvSer_NodeMouseClick);
-            this.tvSer.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.m_Task_Tree_AfterExpand);
+            this.tvSer.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.tvSer_AfterExpand);
             // 
             // contextMenuSer
             // 

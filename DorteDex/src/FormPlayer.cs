@@ -786,7 +786,7 @@ namespace DorteDex
             }
         }
 
-        private void m_Task_Tree_AfterCollapse(object sender, TreeViewEventArgs e)
+        private void tvSer_AfterCollapse(object sender, TreeViewEventArgs e)
         {
             // Image indexes follow the imageListNode keys: 0 node_collapse, 1 node_nor, 2
             // node_refrush, 3 node_error, 4 playing.
@@ -794,7 +794,7 @@ namespace DorteDex
             e.Node.ImageIndex = 0;
         }
 
-        private void m_Task_Tree_AfterExpand(object sender, TreeViewEventArgs e)
+        private void tvSer_AfterExpand(object sender, TreeViewEventArgs e)
         {
             e.Node.ImageIndex = 1;
             e.Node.SelectedImageIndex = 1;
