@@ -807,9 +807,7 @@ namespace DorteDex
             switch (m.Msg)
             {
                 case WM_COPYDATA:
-                    COPYDATASTRUCT mystr = new COPYDATASTRUCT();//mystr是我们要来接收传过来的消息的
-                    Type mytype = mystr.GetType();
-                    mystr = (COPYDATASTRUCT)m.GetLParam(mytype);
+                    COPYDATASTRUCT mystr = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));//mystr是我们要来接收传过来的消息的
                     string id = mystr.lpData;
                     id = id.ToLower().Replace("galnotor://", "").Replace("/", "");
                     //找到暂时显示在屏幕前端 
